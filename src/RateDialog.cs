@@ -40,7 +40,7 @@ public class RateDialog : MonoBehaviour {
 
         // After "No", the prompt returns once the count reaches 10, then restarts at 1 with the
         // answer cleared.
-        if (PlayerPrefs.GetInt("RateNumber",0) == 10 &&
+        if (PlayerPrefs.GetInt("RateNumber",0) >= 10 &&
             PlayerPrefs.GetInt("RateDialog", 0) != 1 &&
             PlayerPrefs.GetInt("RateDialog", 0) == 2)
         {
@@ -48,8 +48,8 @@ public class RateDialog : MonoBehaviour {
             PlayerPrefs.SetInt("RateNumber", 1);
             PlayerPrefs.SetInt("RateDialog", 0);
         }
-        // After "Remind me later", the prompt returns sooner, at count 4.
-        if (PlayerPrefs.GetInt("RateNumber",0) == 4 &&
+        // After "Remind me later", the prompt returns sooner, once the count reaches 4.
+        if (PlayerPrefs.GetInt("RateNumber",0) >= 4 &&
            PlayerPrefs.GetInt("RateDialog", 0) != 1 &&
            PlayerPrefs.GetInt("RateDialog", 0) == 3)
         {

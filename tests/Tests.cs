@@ -22,14 +22,14 @@ public class Tests
         return output.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries).Where(line => line != "rate panel hidden" && line != "rate panel shown").ToArray();
     }
 
-    static bool[] Launches(int count, string answer = null)
+    static bool[] Launches(int count, string answer = null, int answerAt = 1)
     {
         bool[] shown = new bool[count];
         for (int i = 0; i < count; i++)
         {
             Scene scene = new Scene();
             shown[i] = scene.rateDialog.RatePanel.activeSelf;
-            if (i == 1 && answer != null)
+            if (i == answerAt && answer != null)
                 Run(scene, answer);
         }
         return shown;
@@ -90,6 +90,10 @@ public class Tests
         Assert.Equal(0, PlayerPrefs.GetInt("RateDialog", -1));
         PlayerPrefs.DeleteAll();
         Assert.Equal(new[] { false, true, false, true, true }, Launches(5, "later"));
+        PlayerPrefs.DeleteAll();
+        Assert.True(Launches(6, "later", 4)[5]);
+        PlayerPrefs.DeleteAll();
+        Assert.True(Launches(12, "no", 10)[11]);
         PlayerPrefs.DeleteAll();
         new Scene(null, null);
         Assert.Equal(" ", PlayerPrefs.GetString("packagename"));
